@@ -17,22 +17,22 @@ public class AdmobInterstitial : MonoBehaviour {
     
     // Update is called once per frame
     public virtual void Update() {
-        if (AdmobInterstitial.jo.Call<System.Boolean>("isInterstitialLoaded") && this.bol_) {
+        if (AdmobInterstitial.jo.Call<System.Boolean>("isInterstitialLoaded") && this.adRequested) {
             // Cleared before displaying, so each request shows one ad even if the plugin still
             // reports it loaded on later frames.
-            this.bol_ = false;
+            this.adRequested = false;
             AdmobInterstitial.jo.Call("displayInterstitial");
             Debug.Log("Admob is calling");
         }
     }
     
-    public bool bol_ = true;
+    public bool adRequested = true;
     
     /// <summary>
     /// Requests another ad; Update shows it once the plugin reports one loaded.
     /// </summary>
     public virtual void calling_admob() {
-        this.bol_ = true;
+        this.adRequested = true;
         Debug.Log("Admob is calling");
     }
 }
