@@ -17,7 +17,7 @@ public class AdmobInterstitial : MonoBehaviour {
     
     // Update is called once per frame
     public virtual void Update() {
-        if (AdmobInterstitial.jo.Call<System.Boolean>("isInterstitialLoaded") && this.adRequested) {
+        if (AdmobInterstitial.jo.Call<bool>("isInterstitialLoaded") && this.adRequested) {
             // Cleared before displaying, so each request shows one ad even if the plugin still
             // reports it loaded on later frames.
             this.adRequested = false;
